@@ -284,7 +284,7 @@ public class ProfileTargetSecondCreateModel : IProfileTargetSecondCreateModel
 
         private class ProfilingTargetDataSourceFactoryMock : ProfilingTargetDataSourceFactory
         {
-            protected override System.Data.SqlClient.SqlConnection GetConnection()
+            protected override Mono.Data.Sqlite.SqliteConnection GetConnection()
             {
                 return null;
             }

@@ -1,0 +1,8 @@
+namespace XRite.UI.Enums
+{
+	public enum EListBoxItemType
+	{
+		ListBoxObject,
+		eListBoxNormal = ListBoxObject
+	}
+}
