@@ -215,7 +215,7 @@ namespace ProfileTargetEditor
 						m_shower.PopupMessageBox(string.Format(ResourceBundleProfileTargetEditor.GetResourceBundleProfileTargetEditor().GetString("The database already contains a Profile Chart named {0}."), profilingTarget.Name));
 					}
 				}
-				catch (SerializationException ex)
+				catch (Exception ex)
 				{
 					m_shower.PopupMessageBox(ResourceBundleProfileTargetEditor.GetResourceBundleProfileTargetEditor().GetString(ex.Message + "An error has occurred while importing a profiling chart."));
 				}

@@ -1,0 +1,10 @@
+namespace ColorBar
+{
+	/// <summary>
+	/// The kind of a colour bar patch.
+	/// </summary>
+	public enum EPatchType
+	{
+		Solid
+	}
+}

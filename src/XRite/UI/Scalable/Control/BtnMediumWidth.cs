@@ -1,0 +1,9 @@
+namespace XRite.UI.Scalable.Control
+{
+	/// <summary>
+	/// A plain button.
+	/// </summary>
+	public class BtnMediumWidth : ScalableButton
+	{
+	}
+}
