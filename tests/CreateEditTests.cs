@@ -109,8 +109,7 @@ namespace ProfileTargetEditor.Tests
 		[Test]
 		public void EditShowsTheStoredChartAndReplacesIt()
 		{
-			ProfilingTargetItem item = new ProfilingTargetItem();
-			item.Name = "Chart B";
+			ProfilingTargetItem item = TestLibrary.Chart("Chart B");
 			item.TargetColorSpace = mgColorSpace.MG_FIVE_COLOR;
 			item.TargetInkLimit = 450;
 			int id = Stored.AddProfilingTargetItem(null, item);
@@ -140,9 +139,7 @@ namespace ProfileTargetEditor.Tests
 		[Test]
 		public void NextRefusesAnEmptyOrStoredName()
 		{
-			ProfilingTargetItem item = new ProfilingTargetItem();
-			item.Name = "Chart C";
-			Stored.AddProfilingTargetItem(null, item);
+			Stored.AddProfilingTargetItem(null, TestLibrary.Chart("Chart C"));
 			m_model.ReloadItemNames();
 			m_first.Drive = delegate(Form dlg)
 			{
