@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;
@@ -11,6 +12,7 @@ using ATSIICore.Util;
 using GenericGUI;
 using LibraryUI;
 using NUnit.Framework;
+using ProxyPort;
 using Rhino.Mocks;
 using XRite.Help.UI;
 using XRite.Utility.IniFile;
@@ -112,6 +114,7 @@ namespace ProfileTargetEditor
 						profilingTarget.Name = frmChangeName.NameUserControl.ItemName;
 						m_modelProfile.WriteProfilingTarget(profilingTarget);
 					}
+					frmChangeName.Dispose();
 				}
 				catch (Exception ex)
 				{
@@ -179,19 +182,21 @@ namespace ProfileTargetEditor
 				String fileName = m_shower.PopupExportFileDialogWithDefaultFileName(m_model.GetFileFilterString(false), profilingTarget.Name);  
 				if (fileName != null)
 				{
-					Stream stream = new FileStream(fileName, FileMode.Create);
+					Stream stream = null;
 					SoapFormatter soapFormatter = new SoapFormatter();
 					try
 					{
+						stream = new FileStream(fileName, FileMode.Create);
 						soapFormatter.Serialize(stream, profilingTarget);
 					}
-					catch (SerializationException)
+					catch (Exception)
 					{
 						m_shower.PopupMessageBox(ResourceBundleProfileTargetEditor.GetResourceBundleProfileTargetEditor().GetString("An error has occurred while exporting the selected chart."));
 					}
 					finally
 					{
-						stream.Close();
+						if (stream != null)
+							stream.Close();
 					}
 				} //End if
 			} //End if
@@ -205,10 +210,11 @@ namespace ProfileTargetEditor
 			String fileName = m_shower.PopupImportFileDialog(m_model.GetFileFilterString(true), m_model.GetLibraryType(), "ProfileTargets");
 			if (fileName != null)
 			{
-				Stream stream = new FileStream(fileName, FileMode.Open);
+				Stream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 				try
 				{
 					SoapFormatter soapFormatter = new SoapFormatter();
+					soapFormatter.Binder = new ProfilingTargetBinder();
 					ProfilingTargetItem profilingTarget = (ProfilingTargetItem)soapFormatter.Deserialize(stream);
 					if (!m_modelProfile.WriteProfilingTarget(profilingTarget))
 					{
@@ -217,7 +223,7 @@ namespace ProfileTargetEditor
 				}
 				catch (Exception ex)
 				{
-					m_shower.PopupMessageBox(ResourceBundleProfileTargetEditor.GetResourceBundleProfileTargetEditor().GetString(ex.Message + "An error has occurred while importing a profiling chart."));
+					m_shower.PopupMessageBox(ex.Message + ResourceBundleProfileTargetEditor.GetResourceBundleProfileTargetEditor().GetString("An error has occurred while importing a profiling chart."));
 				}
 				finally
 				{
@@ -225,6 +231,27 @@ namespace ProfileTargetEditor
 					ReloadSelectionList();
 					RefreshWidgetsEnabled();
 				}
+			}
+		}
+
+		/// <summary>
+		/// Lets an imported file name only the types that a chart is made of, so that no other type
+		/// is made while the file is read.
+		/// </summary>
+		private class ProfilingTargetBinder : SerializationBinder
+		{
+			private static readonly Type[] s_chartTypes = { typeof(ProfilingTargetItem), typeof(SpotColor), typeof(SpotColor[]),
+				typeof(mgColorSpace), typeof(mgOutputTargetType), typeof(mgOutputTargetSubType), typeof(eApertureType),
+				typeof(string), typeof(int), typeof(bool), typeof(double), typeof(byte) };
+
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				foreach (Type type in s_chartTypes)
+				{
+					if (type.FullName == typeName && type.Assembly.GetName().Name == new AssemblyName(assemblyName).Name)
+						return type;
+				}
+				throw new SerializationException(typeName);
 			}
 		}
 		#endregion

@@ -1,4 +1,7 @@
+using System;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Soap;
 using ATSIICore.Profiling;
 using NUnit.Framework;
 using ProxyPort;
@@ -79,6 +82,64 @@ namespace ProfileTargetEditor.Tests
 		{
 			m_source.Import();
 			Assert.AreEqual("The database already contains a Profile Chart named Six.", m_source.Shower.Messages[0]);
+			Assert.AreEqual(1, m_source.Stored().Length);
+		}
+
+		[Test]
+		public void ExportToAFileOpenElsewhereShowsTheError()
+		{
+			using (new FileStream(m_file, FileMode.Open, FileAccess.Read, FileShare.None))
+			{
+				m_source.Export();
+			}
+			CollectionAssert.AreEqual(new[] { "An error has occurred while exporting the selected chart." }, m_source.Shower.Messages);
+		}
+
+		[Test]
+		public void ImportReadsAFileThatIsOpenElsewhereForReading()
+		{
+			TestLibrary target = TestLibrary.Open();
+			try
+			{
+				target.Shower.FileName = m_file;
+				using (new FileStream(m_file, FileMode.Open, FileAccess.Read, FileShare.Read))
+				{
+					target.Import();
+				}
+				Assert.AreEqual("Six", target.ListedNames());
+			}
+			finally
+			{
+				target.Close();
+			}
+		}
+
+		/// <summary>
+		/// A type that is not part of a chart; it notes when a file's reader makes one.
+		/// </summary>
+		[Serializable]
+		public class NotAChart : IDeserializationCallback
+		{
+			public static bool Made;
+
+			public void OnDeserialization(object sender)
+			{
+				Made = true;
+			}
+		}
+
+		[Test]
+		public void ImportOfAnotherTypeMakesNoneOfItAndStoresNothing()
+		{
+			using (FileStream stream = File.Create(m_file))
+			{
+				new SoapFormatter().Serialize(stream, new NotAChart());
+			}
+			NotAChart.Made = false;
+			m_source.Shower.FileName = m_file;
+			m_source.Import();
+			Assert.IsFalse(NotAChart.Made);
+			StringAssert.EndsWith("An error has occurred while importing a profiling chart.", m_source.Shower.Messages[0]);
 			Assert.AreEqual(1, m_source.Stored().Length);
 		}
 
