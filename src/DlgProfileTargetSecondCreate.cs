@@ -125,10 +125,10 @@ namespace ProfileTargetEditor
          set
          {
             m_listBoxQuality.SelectListBoxObject( value );
-            // Unlike the other raisers, this calls the event without a null check, so setting
-            // NumberOfPatches before any listener is added throws NullReferenceException. It fires
-            // even when the selection did not change.
-            eNumberOfPatchesChangeDelegate();
+            // It fires even when the selection did not change.
+            NumberOfPatchesChangeDelegate del = eNumberOfPatchesChangeDelegate;
+            if( del != null )
+               del();
          }
       }
 

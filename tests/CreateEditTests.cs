@@ -205,6 +205,15 @@ namespace ProfileTargetEditor.Tests
 			Launch(false);
 		}
 
+		[Test]
+		public void QualityCanBeSetBeforeAnyoneListens()
+		{
+			using (DlgProfileTargetSecondCreate dlg = new DlgProfileTargetSecondCreate())
+			{
+				dlg.NumberOfPatches = new ProfileLibraryMPL.ItemNumberOfPatch378();
+			}
+		}
+
 		private DBTemplateProfilingTargetDataSource Stored
 		{
 			get { return m_factory.GetDBTemplateTargetDataSource(); }
