@@ -33,8 +33,7 @@ namespace ProfileTargetEditor
 		}
 
 		/// <summary>
-		/// Each call regenerates and appends to the same list without clearing it, so calling twice
-		/// gives every entry twice.
+		/// Each call regenerates the list, so calling twice gives every entry once.
 		/// </summary>
 		public ArrayList GetArrayPatchesNumber()
 		{
@@ -85,6 +84,7 @@ namespace ProfileTargetEditor
 
 		private void GeneratePatches()
 		{
+			m_arrayPatchesNumber = new ArrayList();
 			switch (m_colorSpace.GetColorSpace())
 			{
 				case mgColorSpace.MG_FIVE_COLOR :

@@ -65,7 +65,9 @@ namespace ProfileTargetEditor.Tests
 		[Test]
 		public void CMYKOffersSevenLayoutsAndEachMultiInkSpaceOne()
 		{
-			Assert.AreEqual(7, new ProfilingPatchGenerator(new ItemColorSpaceCMYK(), 400).GetArrayPatchesNumber().Count);
+			ProfilingPatchGenerator generator = new ProfilingPatchGenerator(new ItemColorSpaceCMYK(), 400);
+			Assert.AreEqual(7, generator.GetArrayPatchesNumber().Count);
+			Assert.AreEqual(7, generator.GetArrayPatchesNumber().Count);
 			AItemColorSpace[] spaces = { new ItemColorSpace5Colors(), new ItemColorSpace6Colors(), new ItemColorSpace7Colors(), new ItemColorSpace8Colors() };
 			foreach (AItemColorSpace space in spaces)
 			{
