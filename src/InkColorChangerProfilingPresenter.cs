@@ -101,6 +101,9 @@ namespace ProfileTargetEditor
       ATSIICore.Targets.TargetColor tc;
       foreach (SpotColor spColor in m_profilingTarget.SpotColors)
       {
+        // A chart whose printer type now has fewer inks fills only the wells shown.
+        if (spotidx > m_inkUnitLabeler.GetNumberOfInks())
+          break;
         if (arrayListcolors.Count == 0)
         {
           tc = ATSIICore.Targets.TargetColor.CreateSolid(spColor.ClrName, spColor.LibName, ATSIICore.ATSIIConstants.GetDefaultPaperColorData(ATSIICore.ATSIIConstants.ILLUMOBS, ATSIICore.ATSIIConstants.EDENSITYSTATUS));
@@ -108,6 +111,7 @@ namespace ProfileTargetEditor
         }
         else
         {
+          int iWell = spotidx;
           for (int i = 0; i < arrayListcolors.Count; i++)
           {
             tc = (ATSIICore.Targets.TargetColor)arrayListcolors[i];
@@ -118,6 +122,8 @@ namespace ProfileTargetEditor
               break;
             }
           }
+          // A colour missing from the library leaves its well empty; the next colour takes the next well.
+          spotidx = iWell + 1;
         }
       }
     }

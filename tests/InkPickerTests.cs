@@ -21,14 +21,14 @@ namespace ProfileTargetEditor.Tests
 		private InkColorChangerModel m_model;
 		private ColorLibraryModel m_colorModel;
 
-		private void Open(ProfilingTargetItem item)
+		private void Open(ProfilingTargetItem item, int iNumberOfInks = 6)
 		{
 			ATS2IniFile ini = new ATS2IniFile(new TestingINIFileFactory());
 			m_model = new InkColorChangerModel(new InkWellsInterface(), EIllumObs.Illum_M1, EDensityStatus.Status_T, EApplicationType.ProfileTargetEditor);
 			m_view = new FrmInkColorChanger();
 			m_colorModel = new ColorLibraryModel(new ColorDataSourceFactory(), EIllumObs.Illum_M1, EDensityStatus.Status_T,
 				EApplicationType.ProfileTargetEditor, ini);
-			new InkColorChangerProfilingPresenter(m_view, item, m_colorModel, new ProfilingInkUnitLabeler(6, 4u), m_model,
+			new InkColorChangerProfilingPresenter(m_view, item, m_colorModel, new ProfilingInkUnitLabeler(iNumberOfInks, 4u), m_model,
 				new ColorLibraryControllerConstructor(), new InkColorChangerConstructor(), new ColorDataSourceFactory(), ini);
 			m_view.Show();
 		}
@@ -89,6 +89,27 @@ namespace ProfileTargetEditor.Tests
 			FindButton(m_view, "Cancel").PerformClick();
 			Assert.AreEqual(DialogResult.Cancel, m_view.DialogResult);
 			Assert.AreEqual("Bright Orange", item.SpotColors[0].ClrName);
+		}
+
+		[Test]
+		public void AColorMissingFromTheLibraryLeavesOnlyItsWellEmpty()
+		{
+			ProfilingTargetItem item = new ProfilingTargetItem();
+			item.SpotColors = new[] { new SpotColor(0, "Basic Inks", "Orange"), new SpotColor(1, "Bright Inks", "Bright Pink"), new SpotColor(2, "Basic Inks", "Green") };
+			Open(item, 7);
+			Assert.AreEqual("Orange", m_model.GetInk(1).GetColorName());
+			Assert.IsNull(m_model.GetInk(2));
+			Assert.AreEqual("Green", m_model.GetInk(3).GetColorName());
+		}
+
+		[Test]
+		public void FewerWellsThanStoredColorsShowTheFirstColors()
+		{
+			ProfilingTargetItem item = new ProfilingTargetItem();
+			item.SpotColors = new[] { new SpotColor(0, "Basic Inks", "Orange"), new SpotColor(1, "Basic Inks", "Green") };
+			Open(item, 5);
+			Assert.AreEqual(1, m_model.InkWellSize);
+			Assert.AreEqual("Orange", m_model.GetInk(1).GetColorName());
 		}
 	}
 }

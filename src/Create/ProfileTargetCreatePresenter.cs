@@ -114,6 +114,7 @@ namespace ProfileTargetEditor.Create
 			{
 				m_model.SetProfilingTargetItem(presenter.ProfilingTarget);
 			}
+			view.Dispose();
 		}
 
 		private void OnPrinterTypeSelection()
