@@ -246,9 +246,10 @@ namespace ProfileTargetEditor
 
 			public override Type BindToType(string assemblyName, string typeName)
 			{
+				string assemblySimpleName = new AssemblyName(assemblyName).Name;
 				foreach (Type type in s_chartTypes)
 				{
-					if (type.FullName == typeName && type.Assembly.GetName().Name == new AssemblyName(assemblyName).Name)
+					if (type.FullName == typeName && type.Assembly.GetName().Name == assemblySimpleName)
 						return type;
 				}
 				throw new SerializationException(typeName);

@@ -84,7 +84,7 @@ namespace ProfileTargetEditor
 
 		private void GeneratePatches()
 		{
-			m_arrayPatchesNumber = new ArrayList();
+			m_arrayPatchesNumber.Clear();
 			switch (m_colorSpace.GetColorSpace())
 			{
 				case mgColorSpace.MG_FIVE_COLOR :
