@@ -6,7 +6,7 @@ using ProfileTargetEditor.Create;
 namespace ProfileTargetEditor.Tests
 {
 	/// <summary>
-	/// The stored charts on a database of the test's own (issue 4).
+	/// The stored charts on a database of the test's own.
 	/// </summary>
 	[TestFixture]
 	public class DatabaseTests

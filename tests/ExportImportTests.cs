@@ -9,7 +9,7 @@ using ProxyPort;
 namespace ProfileTargetEditor.Tests
 {
 	/// <summary>
-	/// Export of a chart to a .pft file and its import (issue 8).
+	/// Export of a chart to a .pft file and its import.
 	/// </summary>
 	[TestFixture]
 	public class ExportImportTests

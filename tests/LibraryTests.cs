@@ -3,7 +3,7 @@ using NUnit.Framework;
 namespace ProfileTargetEditor.Tests
 {
 	/// <summary>
-	/// The library screen's jobs on a database of the test's own (issue 3).
+	/// The library screen's jobs on a database of the test's own.
 	/// </summary>
 	[TestFixture]
 	public class LibraryTests
