@@ -296,8 +296,8 @@ namespace ProfileTargetEditor
          m_lblDPAperture.Text = string.Format( m_lblDPAperture.Text, dWidthDP, dHeightDP );
          // These minimums for the custom fields are fixed and do not depend on the preset sizes
          // passed in.
-         m_btnCustomHeight.SetMinValue( 2.10f );
-         m_btnCustomWidth.SetMinValue( 3.176467f );
+         m_btnCustomHeight.SetMinValue( (float)ProfileTargetPatch.DefaultPatchHeigthSmall );
+         m_btnCustomWidth.SetMinValue( (float)ProfileTargetPatch.DefaultPatchWidthSmall );
       }
 
       /// <summary>

@@ -82,7 +82,9 @@ namespace ProfileTargetEditor.Create
             // chart name, for example "Create: Profile Chart".
             m_view.SetTitle(String.Format(strTitle, ResourceBundleProfileTargetEditor.GetResourceBundleProfileTargetEditor().GetString("Profile Chart")));
             // Set the three different Aperture Sizes.
-            m_view.SetApertureSizes(3.17646706, 2.1, 3.17646706, 3.35, 3.53, 3.53);
+            m_view.SetApertureSizes(ProfileTargetPatch.DefaultPatchWidthSmall, ProfileTargetPatch.DefaultPatchHeigthSmall,
+                ProfileTargetPatch.DefaultPatchWidthMedium, ProfileTargetPatch.DefaultPatchHeightMedium,
+                ProfileTargetPatch.DefaultPatchWidthDP, ProfileTargetPatch.DefaultPatchHeightDP);
         }
 
         //these function exposed to ut for test
