@@ -45,9 +45,7 @@ namespace ProfileTargetEditor.Create
             if (view == null)
                 throw new ArgumentNullException("view");
 
-            // The cast to object compares the reference directly, so an equality operator defined
-            // on Shower is never used here.
-            if ((object)shower == null)
+            if (shower == null)
                 throw new ArgumentNullException("shower");
 
             m_model = model;
