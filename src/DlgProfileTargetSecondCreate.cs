@@ -28,10 +28,10 @@ namespace ProfileTargetEditor
          AdjustFormToUsersResolution();
 
          // Turn Help on
-         HelpEvent he = HelpHelper.CreateHelpEvent(this.GetType(), this, "PTE_TargetSetup2.htm");
+         HelpEvent helpEvent = HelpHelper.CreateHelpEvent(this.GetType(), this, "PTE_TargetSetup2.htm");
          // Help is wired per instance, so each new dialog registers its own handler for the help
          // event.
-         eOnHelpEvent += new OnHelpEvent(he.DisplayHelpDialog);
+         eOnHelpEvent += new OnHelpEvent(helpEvent.DisplayHelpDialog);
       }
 
       #region Events
