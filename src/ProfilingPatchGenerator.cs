@@ -60,8 +60,8 @@ namespace ProfileTargetEditor
                 CMgOutputProfile prof = new CMgOutputProfile(m_colorSpace.GetColorSpace());
 
                 CMgInkLimit inkLimit = new CMgInkLimit(m_colorSpace.NumberOfInks);
-                // The pre ink limit is the maximum total ink coverage, passed as a double.
-                inkLimit.MaxTotalInk = (double)m_iPreInkLimit;
+                // The pre ink limit is the maximum total ink coverage.
+                inkLimit.MaxTotalInk = m_iPreInkLimit;
 
                 ((IMgOutputPatches)prof).PreInkLimit = inkLimit;
 
