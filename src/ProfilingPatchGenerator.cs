@@ -16,7 +16,7 @@ namespace ProfileTargetEditor
 		private uint m_iPreInkLimit;
 
 		private ArrayList m_arrayPatchesNumber;
-		private Hashtable m_hashAPatchesNumber;
+		private Hashtable m_hashPatchesNumber;
 
 		public ProfilingPatchGenerator(
 		ProfileLibraryMPL.AItemColorSpace colorSpace,
@@ -29,7 +29,7 @@ namespace ProfileTargetEditor
 			m_colorSpace = colorSpace;
 			m_iPreInkLimit = iPreInkLimit;
 			m_arrayPatchesNumber = new ArrayList();
-			m_hashAPatchesNumber = new Hashtable();
+			m_hashPatchesNumber = new Hashtable();
 		}
 
 		/// <summary>
@@ -48,7 +48,7 @@ namespace ProfileTargetEditor
 		public Hashtable GetHashPatchesNumber()
 		{
 			GeneratePatches();
-			return m_hashAPatchesNumber;
+			return m_hashPatchesNumber;
 		}
 
         private AItemNumberOfPatch GetMPLPatches(AItemNumberOfPatch itemPatch)
