@@ -90,8 +90,8 @@ public class ProfileTargetSecondCreateModel : IProfileTargetSecondCreateModel
 	
     public int GetMaxTotalInk()
 	{
-		AItemColorSpace a = (AItemColorSpace)m_hashPrinterType[m_profileTargetItem.TargetColorSpace];
-		return a.GetMaxTotalInkAvailable();
+		AItemColorSpace colorSpace = (AItemColorSpace)m_hashPrinterType[m_profileTargetItem.TargetColorSpace];
+		return colorSpace.GetMaxTotalInkAvailable();
 	}
 	
 	/// <summary>
