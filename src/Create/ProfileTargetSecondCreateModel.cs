@@ -164,7 +164,7 @@ public class ProfileTargetSecondCreateModel : IProfileTargetSecondCreateModel
 		// Zero patches per row would leave no layout at all, so the chart is refused outright.
 		if (m_calculator.NumberOfPatchesPerRow == 0)
 		{
-			m_shower.PopupMessageBox(string.Format(ResourceBundleProfileTargetEditor.GetResourceBundleProfileTargetEditor().GetString("Not a valid profile chart definition. There must be at least one patch per row.")));
+			m_shower.PopupMessageBox(ResourceBundleProfileTargetEditor.GetResourceBundleProfileTargetEditor().GetString("Not a valid profile chart definition. There must be at least one patch per row."));
 			return false;
 		}
 		int iPageCount = m_calculator.PageCount;
