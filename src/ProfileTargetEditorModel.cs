@@ -51,8 +51,7 @@ namespace ProfileTargetEditor
             // selection.
             if(!IsItemSelectionListSelected)
             {
-                ResourceBundle resourcebundle;
-                resourcebundle = ResourceBundleProfileTargetEditor.GetResourceBundleProfileTargetEditor();
+                ResourceBundle resourcebundle = ResourceBundleProfileTargetEditor.GetResourceBundleProfileTargetEditor();
                 string sMessage = resourcebundle.GetString("No Project name is selected in the List Selection Box");
                 throw new ApplicationException(sMessage);
             }
@@ -103,8 +102,7 @@ namespace ProfileTargetEditor
 
         public override string GetLibraryType()
         {
-            ResourceBundle resourcebundle;
-            resourcebundle = ResourceBundleProfileTargetEditor.GetResourceBundleProfileTargetEditor();
+            ResourceBundle resourcebundle = ResourceBundleProfileTargetEditor.GetResourceBundleProfileTargetEditor();
             return resourcebundle.GetString("Profile Chart");
         }
 
